@@ -8,7 +8,8 @@ namespace PdfEditerExample
 {
     static class Program
     {
-        // Draws one object of each kind onto a page and saves it as the PNG file named on the command line.
+        // Draws one object of each kind onto a page, saves it as the PNG file named on the command line,
+        // then opens the registration dialog.
         [STAThread]
         static void Main(string[] args)
         {
@@ -70,6 +71,7 @@ namespace PdfEditerExample
                 page.Save(args[0], ImageFormat.Png);
             }
             Console.WriteLine("saved " + args[0]);
+            new FrmReg().ShowDialog();
         }
     }
 }

@@ -47,6 +47,7 @@ namespace PdfEditer
                 if (c & b & n & x)
                 {
                     MessageBox.Show("Grazie. Riavviare l'applicazione per iniziare ad usarla senza limitazioni. Saluti!", "Grazie", MessageBoxButtons.OK);
+                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/PdfEditor");
                     FileStream fs = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/PdfEditor/reg.dat", FileMode.Create);
                     StreamWriter fd = new StreamWriter(fs);
                     string strRes = "VpIfSI_kJn_IypNq_ft_yDGoNrijv_qd_pEYS_dxgFNXO_DYgJrM_w-s_4IROi-BA_7mYsfVi-ybN_iDkDRr-_TT_navV_dvOj_huo_LrR_xQG_jSQ_F";
