@@ -29,25 +29,25 @@ namespace PdfEditer.Tests
         }
 
         [Fact]
-        public void PenStroke_DropsRepeatedPoints_NeedsFourPoints_MovesAndDrawsAtOffset()
+        public void PenStroke_DropsAdjacentRepeats_KeepsRevisits_NeedsFourPoints_MovesAndDrawsAtOffset()
         {
             GdiPoint pen = new GdiPoint { Color = Color.Red, Thick = 3 };
-            pen.Points.AddRange(new[] { new Point(10, 10), new Point(30, 10), new Point(10, 10), new Point(30, 30) });
+            pen.Points.AddRange(new[] { new Point(10, 10), new Point(30, 10), new Point(30, 10), new Point(10, 10) });
             pen.InitBounds();
             Assert.Equal(3, pen.Points.Count);
-            Assert.Equal(new Rectangle(10, 10, 21, 21), pen.Bounds);
+            Assert.Equal(new Rectangle(10, 10, 21, 1), pen.Bounds);
             Assert.False(pen.IsValid());
-            pen.Points.Add(new Point(10, 30));
+            pen.Points.Add(new Point(30, 30));
             Assert.True(pen.IsValid());
             Assert.Contains("4", pen.GetDesctript());
 
             pen.OffSet(5, 5);
-            Assert.Equal(new[] { new Point(15, 15), new Point(35, 15), new Point(35, 35), new Point(15, 35) }, pen.Points);
+            Assert.Equal(new[] { new Point(15, 15), new Point(35, 15), new Point(15, 15), new Point(35, 35) }, pen.Points);
             Bitmap page = Draw(pen, 10, 0);
             Assert.True(IsRed(page.GetPixel(35, 15)));
-            Assert.True(IsRed(page.GetPixel(45, 25)));
-            Assert.True(IsWhite(page.GetPixel(35, 25)));
-            Assert.True(IsWhite(page.GetPixel(15, 25)));
+            Assert.True(IsRed(page.GetPixel(35, 25)));
+            Assert.True(IsWhite(page.GetPixel(45, 25)));
+            Assert.True(IsWhite(page.GetPixel(25, 25)));
         }
 
         [Fact]

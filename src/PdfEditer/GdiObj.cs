@@ -41,6 +41,7 @@ namespace PdfEditer
 
             DrawTo(g, -Bounds.X , -Bounds.Y , 0);
             g.Save();
+            g.Dispose();
             return bi;
         }
     }
@@ -69,16 +70,12 @@ namespace PdfEditer
 
         public override void InitBounds()
         {
-            //删除重复的点
+            //删除相邻重复的点
             for (int i = 0; i < Points.Count; i++)
             {
-                for (int j = i + 1; j < Points.Count; j++)
+                while (i + 1 < Points.Count && Points[i] == Points[i + 1])
                 {
-                    if (Points[i] == Points[j])
-                    {
-                        Points.RemoveAt(j);
-                        j--;
-                    }
+                    Points.RemoveAt(i + 1);
                 }
             }
             switch (PointType)
@@ -124,6 +121,7 @@ namespace PdfEditer
                             Points[i].X + x - (int)Thick / 2, Points[i].Y + y - (int)Thick / 2, 
                             (int)Thick, (int)Thick));
                     }
+                    br.Dispose();
                     break;
                 case GdiPointTypes.Pen:
                     if (Points.Count > 2)
@@ -136,6 +134,7 @@ namespace PdfEditer
                         Pen pen = new Pen(Color, Thick);
                         pen.DashStyle = Dash;
                         g.DrawLines(pen, ps);
+                        pen.Dispose();
                     }
                     break;
             }
@@ -181,6 +180,7 @@ namespace PdfEditer
             Pen pen = new Pen(Color, Thick);
             pen.DashStyle = Dash;
             g.DrawLine(pen, new Point(P1.X + x, P1.Y + y), new Point(P2.X + x, P2.Y + y));
+            pen.Dispose();
         }
 
         public override bool IsValid()
@@ -224,6 +224,7 @@ namespace PdfEditer
             Pen pen = new Pen(Color, Thick);
             pen.DashStyle = Dash;
             g.DrawRectangle(pen, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+            pen.Dispose();
         }
     }
 
@@ -254,6 +255,7 @@ namespace PdfEditer
             Pen pen = new Pen(Color, Thick);
             pen.DashStyle = Dash;
             g.DrawEllipse(pen, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+            pen.Dispose();
         }
     }
 
@@ -320,11 +322,14 @@ namespace PdfEditer
                 Pen pen = new Pen(Color.FromArgb(128, 0, 0, 0), 1);
                 pen.DashStyle = DashStyle.DashDot;
                 g.DrawRectangle(pen, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+                pen.Dispose();
             }
             if (!String.IsNullOrEmpty(Text))
             {
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-                g.DrawString(Text, Font, new SolidBrush(Color), new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+                SolidBrush br = new SolidBrush(Color);
+                g.DrawString(Text, Font, br, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+                br.Dispose();
             }
         }
 
