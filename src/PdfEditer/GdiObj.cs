@@ -82,14 +82,13 @@ namespace PdfEditer
             {
                 case GdiPointTypes.Brush:
                     List<Point> pts = new List<Point>();
-                    int th = (int)Thick;
-                    int th1 = th / 2;
+                    int halfThick = (int)Thick / 2;
                     for (int i = 0; i < Points.Count; i++)
                     {
-                        pts.Add(new Point(Points[i].X - th1, Points[i].Y - th1));
-                        pts.Add(new Point(Points[i].X - th1, Points[i].Y + th1));
-                        pts.Add(new Point(Points[i].X + th1, Points[i].Y - th1));
-                        pts.Add(new Point(Points[i].X + th1, Points[i].Y + th1));
+                        pts.Add(new Point(Points[i].X - halfThick, Points[i].Y - halfThick));
+                        pts.Add(new Point(Points[i].X - halfThick, Points[i].Y + halfThick));
+                        pts.Add(new Point(Points[i].X + halfThick, Points[i].Y - halfThick));
+                        pts.Add(new Point(Points[i].X + halfThick, Points[i].Y + halfThick));
                     }
                     this.Bounds = Tools.GenRectangle(pts);
                     break;
